@@ -1,0 +1,4 @@
+namespace Obravel.ByteParser.Types
+{
+  public abstract class BaseDTO { }
+}

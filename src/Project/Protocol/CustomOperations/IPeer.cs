@@ -1,0 +1,4 @@
+namespace Obravel.Protocol.CustomOperations
+{
+  public interface IPeer { }
+}

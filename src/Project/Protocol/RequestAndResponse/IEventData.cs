@@ -1,0 +1,4 @@
+namespace Obravel.Protocol.RequestAndResponse
+{
+  public interface IEventData { }
+}

@@ -1,0 +1,7 @@
+namespace Obravel.Protocol.Http.Tests
+{
+  public enum TestOperationCode : byte
+  {
+    CountWord = 3,
+  }
+}
