@@ -1,0 +1,6 @@
+using Obravel.Protocol.CustomOperations;
+
+namespace Echo
+{
+  public class EchoPeer : IPeer { }
+}

@@ -1,0 +1,9 @@
+using Obravel.Protocol.Http.RequestAndResponse;
+
+namespace Echo
+{
+  public class EchoRequest : BaseHttpRequest
+  {
+    public string Text { get; set; }
+  }
+}
