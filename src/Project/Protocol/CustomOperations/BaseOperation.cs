@@ -24,30 +24,35 @@ namespace Obravel.Protocol.CustomOperations
 
     public IOperationResponse OnOperationRequest(IBaseRequest request, IPeer peer)
     {
-      IOperationResponse response = this.CreateResponse(request);
+      IOperationResponse response = this.CreateResponse();
       if (request.IsValid)
         response.SetParameters(this.RequestHandler(request, peer));
+      else
+        this.Refuse(response, request);
       return response;
     }
 
     public async Task<IOperationResponse> OnOperationRequestAsync(IBaseRequest request, IPeer peer)
     {
-      IOperationResponse response = this.CreateResponse(request);
+      IOperationResponse response = this.CreateResponse();
       if (request.IsValid)
         response.SetParameters(await this.RequestHandlerAsync(request, peer));
+      else
+        this.Refuse(response, request);
       return response;
     }
 
-    private IOperationResponse CreateResponse(IBaseRequest request)
+    private IOperationResponse CreateResponse()
     {
       IOperationResponse response = this.ResponseInstance();
       response.OperationCode = this.Code;
-      if (!request.IsValid)
-      {
-        response.ReturnCode = this.ErrorCode;
-        response.DebugMessage = request.GetErrorMessage();
-      }
       return response;
+    }
+
+    private void Refuse(IOperationResponse response, IBaseRequest request)
+    {
+      response.ReturnCode = this.ErrorCode;
+      response.DebugMessage = request.GetErrorMessage();
     }
   }
 }
