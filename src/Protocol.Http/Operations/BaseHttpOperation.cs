@@ -47,19 +47,19 @@ namespace Obravel.Protocol.Http.Operations
       => (CustomHttpOperationResponse) await this.OnOperationRequestAsync(request, serverPeer);
   }
 
-  public abstract class BaseHttpOperation<T, TR, T1, T2, T3> : BaseHttpOperation
-    where T : BaseHttpRequest
-    where TR : BaseHttpResponse, new()
-    where T1 : struct
-    where T2 : struct
-    where T3 : ISessionPersistence
+  public abstract class BaseHttpOperation<TRequest, TResponse, TCode, TErrorCode, TSession> : BaseHttpOperation
+    where TRequest : BaseHttpRequest
+    where TResponse : BaseHttpResponse, new()
+    where TCode : struct
+    where TErrorCode : struct
+    where TSession : ISessionPersistence
   {
-    public OperationRequestHandler<T, TR> OnRequestHandler;
-    public OperationRequestAsyncHandler<T, Task<TR>> OnRequestAsyncHandler;
+    public OperationRequestHandler<TRequest, TResponse> OnRequestHandler;
+    public OperationRequestAsyncHandler<TRequest, Task<TResponse>> OnRequestAsyncHandler;
 
-    protected abstract T1 CodeType { get; }
+    protected abstract TCode CodeType { get; }
 
-    protected abstract T2 ErrorCodeType { get; }
+    protected abstract TErrorCode ErrorCodeType { get; }
 
     protected byte ParameterKey { get; set; }
 
@@ -71,18 +71,18 @@ namespace Obravel.Protocol.Http.Operations
 
     public override string ErrorCodeName => this.ErrorCodeType.ToString();
 
-    protected virtual void OnResponseInner(TR response, T3 sessionPersistence) { }
+    protected virtual void OnResponseInner(TResponse response, TSession sessionPersistence) { }
 
-    protected virtual void OnResponseHeadersInner(Dictionary<string, string> headers, T3 sessionPersistence) { }
+    protected virtual void OnResponseHeadersInner(Dictionary<string, string> headers, TSession sessionPersistence) { }
 
-    public override Type RequestType() => typeof (T);
+    public override Type RequestType() => typeof (TRequest);
 
     protected override IOperationResponse ResponseInstance() => new CustomHttpOperationResponse();
 
     protected override IBaseResponse RequestHandler(IBaseRequest request, IPeer peer)
-      => (IBaseResponse) this.OnRequestHandler((T) request, peer);
+      => (IBaseResponse) this.OnRequestHandler((TRequest) request, peer);
 
     protected override async Task<IBaseResponse> RequestHandlerAsync(IBaseRequest request, IPeer peer)
-      => await this.OnRequestAsyncHandler((T) request, peer);
+      => await this.OnRequestAsyncHandler((TRequest) request, peer);
   }
 }
