@@ -20,8 +20,7 @@ namespace Obravel.Protocol.Http.Helpers
     public const string HeaderContentSHA256 = "x-pva-content-sha256";
     public const string Algorithm = "PVA4-HMAC-SHA256";
     public const string HeaderHost = "host";
-    public static readonly string SignedHeaders = string.Format("{0};{1};{2}", (object) "Content-Type",
-        (object) "host", (object) "x-pva-date");
+    public static readonly string SignedHeaders = string.Format("{0};{1};{2}", HeaderContentType, HeaderHost, HeaderDate);
     public const byte ChangedPropertiesDTOParamKey = 0;
     public const byte ResponseParamKey = 1;
   }

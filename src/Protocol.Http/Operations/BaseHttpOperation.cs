@@ -38,7 +38,7 @@ namespace Obravel.Protocol.Http.Operations
                                                       new List<string>(this
                                                         .RequiredResponseHeadersEnumerable));
 
-    public string GetCanonicalUrl => string.Format("{0}/{1}", (object) this.ControllerName, (object) this.RouteName);
+    public string GetCanonicalUrl => string.Format("{0}/{1}", this.ControllerName, this.RouteName);
 
     public CustomHttpOperationResponse OnOperationHttpRequest(IBaseRequest request, IPeer serverPeer)
       => (CustomHttpOperationResponse) this.OnOperationRequest(request, serverPeer);
@@ -63,11 +63,11 @@ namespace Obravel.Protocol.Http.Operations
 
     protected byte ParameterKey { get; set; }
 
-    public override byte Code => Convert.ToByte((object) this.CodeType);
+    public override byte Code => Convert.ToByte(this.CodeType);
 
     public override string CodeName => this.CodeType.ToString();
 
-    public override short ErrorCode => Convert.ToInt16((object) this.ErrorCodeType);
+    public override short ErrorCode => Convert.ToInt16(this.ErrorCodeType);
 
     public override string ErrorCodeName => this.ErrorCodeType.ToString();
 
@@ -80,7 +80,7 @@ namespace Obravel.Protocol.Http.Operations
     protected override IOperationResponse ResponseInstance() => new CustomHttpOperationResponse();
 
     protected override IBaseResponse RequestHandler(IBaseRequest request, IPeer peer)
-      => (IBaseResponse) this.OnRequestHandler((TRequest) request, peer);
+      => this.OnRequestHandler((TRequest) request, peer);
 
     protected override async Task<IBaseResponse> RequestHandlerAsync(IBaseRequest request, IPeer peer)
       => await this.OnRequestAsyncHandler((TRequest) request, peer);

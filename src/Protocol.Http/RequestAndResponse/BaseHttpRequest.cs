@@ -7,6 +7,6 @@ namespace Obravel.Protocol.Http.RequestAndResponse
   {
     public bool IsValid => true;
 
-    public string GetErrorMessage() => (string) null;
+    public string GetErrorMessage() => null;
   }
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Obravel.ByteParser.DataTypes;
 using Obravel.ByteParser.Types;
+using Obravel.Protocol.Http.Helpers;
 using Obravel.Protocol.RequestAndResponse;
 
 namespace Obravel.Protocol.Http.RequestAndResponse
@@ -27,10 +28,10 @@ namespace Obravel.Protocol.Http.RequestAndResponse
     public abstract Dictionary<byte, List<byte>> Parameters { get; set; }
 
     public void SetParameters<T>(T dataContract)
-      where T : IBaseResponse => this.AddTo(dataContract, (byte) 1);
+      where T : IBaseResponse => this.AddTo(dataContract, Constants.ResponseParamKey);
 
     public void AddToParameters<T>(T dataContract)
-      where T : IBaseDTO => this.AddTo(dataContract, (byte) 0);
+      where T : IBaseDTO => this.AddTo(dataContract, Constants.ChangedPropertiesDTOParamKey);
 
     private void AddTo<T>(T dataContract, byte key)
       where T : IBaseDTO
@@ -39,14 +40,14 @@ namespace Obravel.Protocol.Http.RequestAndResponse
         return;
       if (this.Parameters == null)
         this.Parameters = new Dictionary<byte, List<byte>>();
-      this.Parameters.Add(key, new List<byte>((IEnumerable<byte>) ((object) dataContract).ToBytes(dataContract.GetType())));
+      this.Parameters.Add(key, new List<byte>(dataContract.ToBytes(dataContract.GetType())));
     }
 
     public T GetResponseFromParameters<T>()
-      where T : IBaseResponse => this.GetFromParameters<T>((byte) 1);
+      where T : IBaseResponse => this.GetFromParameters<T>(Constants.ResponseParamKey);
 
     public T GetChangedFromParameters<T>()
-      where T : IBaseDTO => this.GetFromParameters<T>((byte) 0);
+      where T : IBaseDTO => this.GetFromParameters<T>(Constants.ChangedPropertiesDTOParamKey);
 
     private T GetFromParameters<T>(byte key)
       where T : IBaseDTO

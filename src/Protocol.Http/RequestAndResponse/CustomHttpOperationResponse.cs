@@ -25,7 +25,7 @@ namespace Obravel.Protocol.Http.RequestAndResponse
         : base(operationCode, parameters) => this.ReturnCode = returnCode;
 
     public CustomHttpOperationResponse(byte operationCode, Dictionary<byte, List<byte>> parameters)
-        : this(operationCode, (short) 0, parameters) { }
+        : this(operationCode, 0, parameters) { }
 
     [DataMember(Order = 0, IsRequired = true)]
     public override byte OperationCode { get; set; }
