@@ -3,5 +3,5 @@ using Obravel.Protocol.RequestAndResponse;
 
 namespace Obravel.Protocol.Http.RequestAndResponse
 {
-  public abstract class BaseHttpResponse : BaseDTO, IBaseResponse, IBaseDTO { }
+  public abstract class BaseHttpResponse : BaseDTO, IBaseResponse { }
 }

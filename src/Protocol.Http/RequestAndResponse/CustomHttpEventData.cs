@@ -29,8 +29,8 @@ namespace Obravel.Protocol.Http.RequestAndResponse
 
     public byte Code
     {
-      get => OperationCode;
-      set => OperationCode = value;
+      get => this.OperationCode;
+      set => this.OperationCode = value;
     }
   }
 }
